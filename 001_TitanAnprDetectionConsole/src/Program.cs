@@ -1,0 +1,26 @@
+using System;
+using System.Windows.Forms;
+
+namespace Titan.Anpr.DetectionConsole;
+
+internal static partial class Program
+{
+    /// <summary>
+    /// Windows Forms requires a single-threaded apartment thread, so Main must keep this attribute.
+    /// </summary>
+    [STAThread]
+    private static int Main(string[] args)
+    {
+        // Run's integer result becomes the process exit code.
+        return Run(args);
+    }
+
+    private sealed class Options
+    {
+        public string InputPath { get; }
+        public string OverlayOutputDirectory { get; }
+        public bool NoOpen { get; }
+
+        public string? LastOverlayPath { get; set; }
+    }
+}
