@@ -14,13 +14,4 @@ internal static partial class Program
         // Run's integer result becomes the process exit code.
         return Run(args);
     }
-
-    private sealed class Options
-    {
-        public string InputPath { get; }
-        public string OverlayOutputDirectory { get; }
-        public bool NoOpen { get; }
-
-        public string? LastOverlayPath { get; set; }
-    }
 }
